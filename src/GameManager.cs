@@ -639,8 +639,6 @@ public class GameManager : MonoBehaviour {
                 tex.GetComponent<Text>().enabled = false;
             }
             CenterDrop.gameObject.SetActive(true);
-            // Showing A does not reset B or C to 0. Their next toggle will take the hide branch
-            // even though their view is already hidden.
             A = 0;
         }
         else
@@ -669,6 +667,7 @@ public class GameManager : MonoBehaviour {
                 tex.GetComponent<Text>().enabled = false;
             }
             CenterDrop.gameObject.SetActive(false);
+            B = 0; C = 0;
             A = 1;
         }
 
@@ -713,6 +712,7 @@ public class GameManager : MonoBehaviour {
                 tex.GetComponent<Text>().enabled = false;
             }
             CenterDrop.gameObject.SetActive(false);
+            A = 0; C = 0;
             B = 1;
         }
     }
@@ -757,6 +757,7 @@ public class GameManager : MonoBehaviour {
                 tex.GetComponent<Text>().enabled = false;
             }
             CenterDrop.gameObject.SetActive(false);
+            A = 0; B = 0;
             C = 1;
         }
     }

@@ -80,6 +80,8 @@ public class SceneTests
         AssertViews(manager, true, false, false, false);
         Press(manager, "HideA");
         AssertViews(manager, false, false, false, true);
+        Press(manager, "HideA", "HideB", "HideA");
+        AssertViews(manager, true, false, false, false);
     }
 
     static Vector3 Turn(GameObject ball, Collider2D trigger)
