@@ -85,7 +85,7 @@ public static class Example
 
     /// <summary>
     /// A=2,5 picks option 2 in device A's dropdown and types 5 into its input field (A=2, leaves
-    /// the field empty); yes, HideA, HideB and HideC press that button.
+    /// the field empty); yes, HideA, HideB and HideC press that button, and yes waits for the round.
     /// </summary>
     public static void Do(GameManager manager, string word)
     {
@@ -105,7 +105,12 @@ public static class Example
         }
         switch (word)
         {
-            case "yes": manager.yes(); break;
+            case "yes":
+                manager.yes();
+                while (MonoBehaviour.Frame())
+                {
+                }
+                break;
             case "HideA": manager.HideA(); break;
             case "HideB": manager.HideB(); break;
             case "HideC": manager.HideC(); break;

@@ -14,6 +14,7 @@ public class GameManager : MonoBehaviour {
     private bool wroteA;
     private bool wroteB;
     private bool wroteC;
+    private bool roundRunning;
 
     /// <summary>
     /// Holds the saved lines as route and count pairs: indexes 0 and 1 for A, 2 and 3 for B, 4 and
@@ -58,11 +59,12 @@ public class GameManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Plays the start sound, then begins the round. Each call starts another Transaction
-    /// coroutine, and they share the wrote flags and Contents.
+    /// Plays the start sound, then begins the round. A press while a round runs does nothing.
     /// </summary>
     public void yes()
     {
+        if (roundRunning)
+            return;
         Sound.clip = Starting;
         Sound.Play();
         StartCoroutine(Transaction());
@@ -121,6 +123,7 @@ public class GameManager : MonoBehaviour {
             InB = int.Parse(inputB.text);
         if (inputC.text.Length >= 1)
             InC = int.Parse(inputC.text);
+        roundRunning = true;
 
         // Each pass handles only one device, so A always finishes, including its waits, before B,
         // and B before C.
@@ -611,12 +614,13 @@ public class GameManager : MonoBehaviour {
                 }
             }
         }
-        // Writes only after all three devices are handled. Clearing the flags afterwards lets the
-        // next yes() run a full round.
-        CreateTxt(Contents);
+        // Writes only after all three devices are handled. Clearing the flags first lets the next
+        // yes() run a full round even when the write fails.
         wroteA = false;
         wroteB = false;
         wroteC = false;
+        roundRunning = false;
+        CreateTxt(Contents);
         Sound.clip = Ready;
         Sound.Play();
     }

@@ -35,6 +35,25 @@ public class SceneTests
     }
 
     [Fact]
+    public void AFailedSaveOrASecondPressLeavesTheNextRoundWhole()
+    {
+        GameManager manager = Example.Load();
+        Directory.CreateDirectory(SavedRound);
+        Example.Do(manager, "A=1,2");
+        Example.Do(manager, "yes");
+        Directory.Delete(SavedRound);
+        Press(manager, "A=2,3", "yes");
+        Assert.Equal(new[] { "2", "3", "0", "0", "0", "0" }, File.ReadAllLines(SavedRound));
+        Assert.Equal("AAAAAAAA", Slot("DeviceC", 2).text);
+
+        Press(manager, "A=1,3", "B=2,2");
+        manager.yes();
+        MonoBehaviour.Frame();
+        Example.Do(manager, "yes");
+        Assert.Equal(new[] { "1", "3", "2", "2", "0", "0" }, File.ReadAllLines(SavedRound));
+    }
+
+    [Fact]
     public void PullCopiesTheOtherDeviceSlots()
     {
         GameManager manager = Example.Load();

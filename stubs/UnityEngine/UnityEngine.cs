@@ -1,5 +1,6 @@
 // A stand-in for the Unity engine, not the engine: only the members that the scripts in src/ and
-// the example call, doing the plain work they need. There is no physics, renderer or frame clock.
+// the example call, doing the plain work they need. There is no physics, renderer or clock: a frame
+// lasts as long as its caller takes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -152,21 +153,41 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        // The routines that wait for their next frame.
+        internal static readonly List<IEnumerator> running = new List<IEnumerator>();
+
         /// <summary>
-        /// Runs the routine through all its yields at once: there is no frame clock to wait on. An
-        /// exception ends this routine alone and is written to standard error; the caller goes on.
+        /// Runs the routine up to its first yield; Frame runs each later step. An exception ends
+        /// this routine alone and is written to standard error; the caller goes on.
         /// </summary>
         public void StartCoroutine(IEnumerator routine)
         {
+            if (Step(routine))
+                running.Add(routine);
+        }
+
+        /// <summary>
+        /// One frame: every waiting routine goes on to its next yield, whatever it waits for. Says
+        /// whether any routine still waits.
+        /// </summary>
+        public static bool Frame()
+        {
+            foreach (IEnumerator routine in running.ToArray())
+                if (!Step(routine))
+                    running.Remove(routine);
+            return running.Count > 0;
+        }
+
+        static bool Step(IEnumerator routine)
+        {
             try
             {
-                while (routine.MoveNext())
-                {
-                }
+                return routine.MoveNext();
             }
             catch (Exception e)
             {
                 Console.Error.WriteLine(e);
+                return false;
             }
         }
     }
@@ -218,7 +239,11 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         // There is one scene, which the caller builds: loading it starts from an empty list.
-        public static void LoadScene(string sceneName) => GameObject.scene.Clear();
+        public static void LoadScene(string sceneName)
+        {
+            GameObject.scene.Clear();
+            MonoBehaviour.running.Clear();
+        }
     }
 }
 
